@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +17,16 @@ namespace torneTec.SystemDesk.CommandStructure.Tests
                 .Where(p => p.PropertyType == typeof(string) && p.GetValue(null) == null)
                 .Select(p => p.Name);
             Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void EveryBitmapPropertyReturnsABitmap()
+        {
+            var missing = typeof(Resources).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                .Where(p => p.PropertyType == typeof(Bitmap) && p.GetValue(null) == null)
+                .Select(p => p.Name);
+            Assert.Empty(missing);
+            Assert.Equal(new Size(16, 16), Resources.CopyIcon.Size);
         }
 
         [Fact]
