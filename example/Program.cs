@@ -12,7 +12,8 @@ namespace CommandStructureExample
             Console.WriteLine(Resources.SelectAllDescription);
             string path = args.Length > 0 ? args[0] : Environment.CurrentDirectory;
             Console.WriteLine(string.Format(Resources.CopiedSessionFile.Replace("{NEW_LINE}", Environment.NewLine), path));
-            Console.WriteLine("CopyIcon: " + Resources.CopyIcon.Width + "x" + Resources.CopyIcon.Height);
+            var icon = Resources.CopyIcon;
+            Console.WriteLine("CopyIcon: " + icon.Width + "x" + icon.Height);
             Resources.Culture = new CultureInfo("de-DE");
             Console.WriteLine(Resources.Culture.Name + ": " + Resources.CopyCaption);
         }
