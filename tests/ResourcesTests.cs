@@ -1,7 +1,11 @@
+using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using torneTec.SystemDesk.CommandStructure.Properties;
 using Xunit;
 
@@ -12,11 +16,16 @@ namespace torneTec.SystemDesk.CommandStructure.Tests
         [Fact]
         public void EveryStringPropertyReturnsItsValue()
         {
-            Assert.Equal("Test &1", Resources.OnetMainMenuCaption);
-            var missing = typeof(Resources).GetProperties(BindingFlags.Public | BindingFlags.Static)
-                .Where(p => p.PropertyType == typeof(string) && p.GetValue(null) == null)
-                .Select(p => p.Name);
-            Assert.Empty(missing);
+            // Each property's doc comment in src/Resources.cs gives its value.
+            string source = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources.cs"));
+            var documented = Regex.Matches(source, @"similar to (.*)\.\r?\n\s*/// </summary>\r?\n\s*public static string (\w+) ")
+                .Cast<Match>()
+                .ToDictionary(m => m.Groups[2].Value, m => WebUtility.HtmlDecode(m.Groups[1].Value));
+            Assert.Equal(typeof(Resources).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                .Count(p => p.PropertyType == typeof(string)), documented.Count);
+            var wrong = documented.Where(d => (string)typeof(Resources).GetProperty(d.Key).GetValue(null) != d.Value)
+                .Select(d => d.Key);
+            Assert.Empty(wrong);
         }
 
         [Fact]
